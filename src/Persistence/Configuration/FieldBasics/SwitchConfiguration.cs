@@ -1,0 +1,24 @@
+using dalrimex.Domain.CustomFields.Domain.FieldBasics;
+using dalrimex.Domain.CustomFields.Domain.Forms;
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Metadata.Builders;
+
+namespace dalrimex.Domain.CustomFields.Persistence.Configuration.FieldBasics;
+
+/// <summary>
+/// A switch is a FieldBasic subtype with no extra columns, stored in the shared "Field" table.
+/// </summary>
+internal class SwitchConfiguration : IEntityTypeConfiguration<Switch>
+{
+    public void Configure(EntityTypeBuilder<Switch> builder)
+    {
+        builder.ToTable(Table.Name, Table.Schema);
+        builder.HasBaseType<FieldBasic>();
+    }
+
+    internal struct Table
+    {
+        public const string Schema = "customfields";
+        public const string Name = "Field";
+    }
+}

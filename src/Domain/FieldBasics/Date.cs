@@ -18,12 +18,12 @@ public class Date  : FieldBasic, ISynchronizable
     {
         // The domain enum is cast to the event enum by numeric value, so both enums must keep the
         // same member order and values.
-        AddDomainEvent(new Created(Id, Kind, Key, Label, PlaceHolder, Tooltip, Legend, Order, Required, Regex, (dalrimex.ApplicationEvent.CustomFields.Enums.DateKind)DateKind, null, null, null, null, null, null, null, null, null, IsInheritedReadOnly, BlockId, InheritsValueOfId));
+        AddDomainEvent(new Created(Id, Kind, Key, Label, PlaceHolder, Tooltip, Legend, Order, Required, Regex, (dalrimex.ApplicationEvent.CustomFields.Enums.DateKind)DateKind, null, null, null, null, null, null, null, null, null, null, IsInheritedReadOnly, BlockId, InheritsValueOfId));
     }
 
     public override void Updated()
     {
-        AddDomainEvent(new Updated(Id, Kind, Key, Label, PlaceHolder, Tooltip, Legend, Order, Required, Regex, (dalrimex.ApplicationEvent.CustomFields.Enums.DateKind)DateKind, null, null, null, null, null, null, null, null, null, IsInheritedReadOnly, BlockId, InheritsValueOfId));
+        AddDomainEvent(new Updated(Id, Kind, Key, Label, PlaceHolder, Tooltip, Legend, Order, Required, Regex, (dalrimex.ApplicationEvent.CustomFields.Enums.DateKind)DateKind, null, null, null, null, null, null, null, null, null, null, IsInheritedReadOnly, BlockId, InheritsValueOfId));
     }
 
     public override void Deleted()

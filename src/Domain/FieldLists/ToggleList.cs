@@ -36,7 +36,7 @@ namespace dalrimex.Domain.CustomFields.Domain.FieldLists
                                        Required: Required,
                                        Regex: Regex,
                                        DateKind: null,
-                                       ApiUrl: null,
+                                       ApiUrl: Icon,
                                        TrueFalseStatus: null,
                                        Range: null,
                                        Text: null,
@@ -45,7 +45,7 @@ namespace dalrimex.Domain.CustomFields.Domain.FieldLists
                                        UnicodeRangeEnd: null,
                                        Direction: null,
                                        IsMultiSelect: null,
-                                       Icon: null,
+                                       Icon: Text,
                                        IsInheritedReadOnly: IsInheritedReadOnly,
                                        BlockId: BlockId,
                                        InheritsValueOfId: InheritsValueOfId));

@@ -1,3 +1,4 @@
+using dalrimex.Domain.CustomFields.Domain.Operations;
 using dalrimex.Domain.CustomFields.Persistence.DbContexts.CustomField;
 using dalrimex.Infrastructure.DomainEvent;
 using Microsoft.AspNetCore.Builder;
@@ -45,6 +46,13 @@ public sealed class CustomFieldsHost : IAsyncLifetime
     }
 
     public CustomFieldDbContext Context() => Resolve<CustomFieldDbContext>();
+
+    public async Task Store(params Operation[] operations)
+    {
+        await using var db = Context();
+        db.Operations.AddRange(operations);
+        await db.SaveChangesAsync();
+    }
 
     public ReadCustomFieldDbContext ReadContext() => Resolve<ReadCustomFieldDbContext>();
 

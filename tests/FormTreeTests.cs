@@ -14,11 +14,7 @@ public class FormTreeTests(CustomFieldsHost host) : IClassFixture<CustomFieldsHo
     public async Task A_form_tree_of_every_field_kind_is_stored_and_read_back()
     {
         var operation = FormTree.Build();
-        await using (var db = host.Context())
-        {
-            db.Operations.Add(operation);
-            await db.SaveChangesAsync();
-        }
+        await host.Store(operation);
 
         await using var read = host.Context();
         var form = await read.Forms

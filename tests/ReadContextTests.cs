@@ -10,11 +10,7 @@ public class ReadContextTests(CustomFieldsHost host) : IClassFixture<CustomField
     public async Task The_read_context_reads_without_tracking_and_refuses_every_save()
     {
         var operation = FormTree.Build();
-        await using (var db = host.Context())
-        {
-            db.Operations.Add(operation);
-            await db.SaveChangesAsync();
-        }
+        await host.Store(operation);
 
         await using var read = host.ReadContext();
         var form = await read.Forms.Include(f => f.Blocks).ThenInclude(b => b.Fields)

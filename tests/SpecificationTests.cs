@@ -21,9 +21,7 @@ public class SpecificationTests(CustomFieldsHost host) : IClassFixture<CustomFie
         _operation.Forms.Add(new Form
             { Id = Guid.NewGuid(), Label = "Speakers", Scope = Scope.Speaker, Order = 1, OperationId = _operation.Id });
         _other = FormTree.Build();
-        await using var db = host.Context();
-        db.Operations.AddRange(_operation, _other);
-        await db.SaveChangesAsync();
+        await host.Store(_operation, _other);
     }
 
     public Task DisposeAsync() => Task.CompletedTask;

@@ -74,18 +74,18 @@ public class ReplicationTests(CustomFieldsHost host) : IClassFixture<CustomField
         Assert.Equal(none, Of(created["newsletter"]));
         Assert.Equal(none with { DateKind = EventDateKind.DateOnly }, Of(created["birthday"]));
         Assert.Equal(none, Of(created["email"]));
-        Assert.Equal(none with { ApiUrl = "hash", TrueFalseStatus = true, Range = new RangeDto(1, 11) }, Of(created["guests"]));
-        Assert.Equal(none with { ApiUrl = "cake", TrueFalseStatus = false, Range = new RangeDto(0, 0) }, Of(created["age"]));
+        Assert.Equal(none with { Icon = "hash", TrueFalseStatus = true, Range = new RangeDto(1, 11) }, Of(created["guests"]));
+        Assert.Equal(none with { Icon = "cake", TrueFalseStatus = false, Range = new RangeDto(0, 0) }, Of(created["age"]));
         Assert.Equal(none with { Text = "star-o", Abbreviation = "star", UnicodeRangeStart = 5 }, Of(created["rating"]));
         Assert.Equal(none with { Range = new RangeDto(0, 101) }, Of(created["satisfaction"]));
         Assert.Equal(none, Of(created["vegetarian"]));
-        Assert.Equal(none with { ApiUrl = "user" }, Of(created["login"]));
+        Assert.Equal(none with { Icon = "user" }, Of(created["login"]));
         Assert.Equal(none with { UnicodeRangeStart = 4 }, Of(created["comments"]));
         Assert.Equal(none, Of(created["photo"]));
         Assert.Equal(none with { Direction = EventOrientation.Vertical }, Of(created["topics"]));
         Assert.Equal(none with { Direction = EventOrientation.Horizontal }, Of(created["size"]));
         Assert.Equal(none with { IsMultiSelect = true }, Of(created["sessions"]));
-        Assert.Equal(none with { ApiUrl = "tools", Icon = "Workshops" }, Of(created["workshops"]));
+        Assert.Equal(none with { Text = "Workshops", Icon = "tools" }, Of(created["workshops"]));
 
         foreach (var field in fields.Values)
             field.Updated();

@@ -22,14 +22,14 @@ public class Numeric : FieldBasic, ISynchronizable
     {
         // A missing range becomes RangeDto(0, 0), so receivers cannot tell "no range" from an
         // explicit 0 to 0 range.
-        AddDomainEvent(new Created(Id, Kind, Key, Label, PlaceHolder, Tooltip, Legend, Order, Required, Regex, null, Icon, Decimal, new RangeDto(Range!=null ? Range.GetValueOrDefault().LowerBound : 0, Range!=null ? Range.GetValueOrDefault().UpperBound : 0) , null, null, null, null, null, null, null, IsInheritedReadOnly, BlockId, InheritsValueOfId));
+        AddDomainEvent(new Created(Id, Kind, Key, Label, PlaceHolder, Tooltip, Legend, Order, Required, Regex, null, null, Decimal, new RangeDto(Range!=null ? Range.GetValueOrDefault().LowerBound : 0, Range!=null ? Range.GetValueOrDefault().UpperBound : 0) , null, null, null, null, null, null, Icon, IsInheritedReadOnly, BlockId, InheritsValueOfId));
     }
 
     public override void Updated()
     {
         // Must mirror Created argument for argument, so a changed field replicates the same shape
         // it was created with.
-        AddDomainEvent(new Updated(Id, Kind, Key, Label, PlaceHolder, Tooltip, Legend, Order, Required, Regex, null, Icon, Decimal, new RangeDto(Range!=null ? Range.GetValueOrDefault().LowerBound : 0, Range!=null ? Range.GetValueOrDefault().UpperBound : 0), null, null, null, null, null, null, null, IsInheritedReadOnly, BlockId, InheritsValueOfId));
+        AddDomainEvent(new Updated(Id, Kind, Key, Label, PlaceHolder, Tooltip, Legend, Order, Required, Regex, null, null, Decimal, new RangeDto(Range!=null ? Range.GetValueOrDefault().LowerBound : 0, Range!=null ? Range.GetValueOrDefault().UpperBound : 0), null, null, null, null, null, null, Icon, IsInheritedReadOnly, BlockId, InheritsValueOfId));
     }
 
     public override void Deleted()

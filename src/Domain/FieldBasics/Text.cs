@@ -16,12 +16,12 @@ public class Text  : FieldBasic, ISynchronizable
     public override void Created()
     {
         // Icon defaults to an empty string, so the event never carries null for it.
-        AddDomainEvent(new Created(Id, Kind, Key, Label, PlaceHolder, Tooltip, Legend, Order, Required, Regex, null, Icon , null, null, null, null, null, null, null, null, null, IsInheritedReadOnly, BlockId, InheritsValueOfId));
+        AddDomainEvent(new Created(Id, Kind, Key, Label, PlaceHolder, Tooltip, Legend, Order, Required, Regex, null, null, null, null, null, null, null, null, null, null, Icon, IsInheritedReadOnly, BlockId, InheritsValueOfId));
     }
 
     public override void Updated()
     {
-        AddDomainEvent(new Updated(Id, Kind, Key, Label, PlaceHolder, Tooltip, Legend, Order, Required, Regex, null, Icon , null, null, null, null, null, null, null, null, null, IsInheritedReadOnly, BlockId, InheritsValueOfId));
+        AddDomainEvent(new Updated(Id, Kind, Key, Label, PlaceHolder, Tooltip, Legend, Order, Required, Regex, null, null, null, null, null, null, null, null, null, null, Icon, IsInheritedReadOnly, BlockId, InheritsValueOfId));
     }
 
     /// <summary>

@@ -36,8 +36,8 @@ public static class ServiceCollectionExtensions
     public static IApplicationBuilder UseCustomFields(this IApplicationBuilder app)
     {
         // DbContexts are scoped, so a scope is created to resolve one outside a request.
-        using var dbContext = app.ApplicationServices.CreateScope()
-            .ServiceProvider.GetRequiredService<CustomFieldDbContext>();
+        using var scope = app.ApplicationServices.CreateScope();
+        var dbContext = scope.ServiceProvider.GetRequiredService<CustomFieldDbContext>();
 
         dbContext.Database.Migrate();
         // Migrate may have created the enum types. Reloading them lets already-open Npgsql

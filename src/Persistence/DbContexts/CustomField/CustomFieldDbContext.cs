@@ -73,7 +73,7 @@ public class CustomFieldDbContext : DbContextBase
 
     public DbSet<TextArea> TextAreas => Set<TextArea>();
 
-    public DbSet<Text> Texst => Set<Text>();
+    public DbSet<Text> Texts => Set<Text>();
 
     public DbSet<Upload> Uploads => Set<Upload>();
 

@@ -16,7 +16,7 @@ internal class FieldListConfiguration : IEntityTypeConfiguration<FieldList>
 
         // Items point back through FieldListId, so each item belongs to exactly one field list.
         builder.HasMany(t => t.Items)
-            .WithOne(t => (Domain.FieldLists.CheckBoxList)t.FieldList)
+            .WithOne(t => t.FieldList)
             .HasForeignKey(t => t.FieldListId);
     }
 

@@ -16,16 +16,14 @@ internal class DateConfiguration : IEntityTypeConfiguration<Date>
         builder.ToTable(Table.Name, Table.Schema);
         builder.HasBaseType<FieldBasic>();
 
-        // The property is DateKind and the column is also "DateKind". Only the constant is named
-        // Kind.
         builder
             .Property(t => t.DateKind)
-            .HasColumnName(Columns.Kind);
+            .HasColumnName(Columns.DateKind);
     }
 
     internal struct Columns
     {
-        public const string Kind = "DateKind";
+        public const string DateKind = "DateKind";
     }
 
     internal struct Table

@@ -1,3 +1,4 @@
+using dalrimex.Domain.CustomFields.Persistence;
 using dalrimex.Domain.CustomFields.Persistence.DbContexts.CustomField;
 using dalrimex.EntityFrameworkCore.Extensions;
 using Microsoft.AspNetCore.Builder;
@@ -13,8 +14,8 @@ public static class ServiceCollectionExtensions
     {
         // GetConnectionString returns null when the entry is missing. The failure then only shows
         // up when a context first opens a connection.
-        string? connectionString = configuration.GetConnectionString("Database");
-        string? readConnectionString = configuration.GetConnectionString("ReadDatabase");
+        string? connectionString = configuration.GetConnectionString(Constants.ConnectionStringsName);
+        string? readConnectionString = configuration.GetConnectionString(Constants.ReadConnectionStringsName);
 
         services.AddDbContext<CustomFieldDbContext>(
             opt => opt.UseNpgsql(connectionString,

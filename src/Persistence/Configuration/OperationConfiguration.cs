@@ -19,7 +19,7 @@ internal class OperationConfiguration : IEntityTypeConfiguration<Operation>
         builder.Property(t => t.Id)
             .IsRequired()
             .HasColumnName(Columns.Id)
-            .HasDefaultValueSql("uuid_generate_v4()");
+            .HasDefaultValueSql(Constants.Postgres.DefaultGuidValueSql);
 
         // Code is limited to 36 characters, which is the length of a hyphenated GUID string.
         builder.Property(t => t.Code)

@@ -26,7 +26,7 @@ internal class ItemConfiguration : IEntityTypeConfiguration<Item>
             .Property(t => t.Id)
             .IsRequired()
             .HasColumnName(Columns.Id)
-            .HasDefaultValueSql("uuid_generate_v4()");
+            .HasDefaultValueSql(Constants.Postgres.DefaultGuidValueSql);
         builder
             .Property(t => t.Label)
             .IsRequired()

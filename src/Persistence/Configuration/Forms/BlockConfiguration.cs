@@ -21,7 +21,7 @@ internal class BlockConfiguration : IEntityTypeConfiguration<Block>
         builder.Property(t => t.Id)
             .IsRequired()
             .HasColumnName(Columns.Id)
-            .HasDefaultValueSql("uuid_generate_v4()");
+            .HasDefaultValueSql(Constants.Postgres.DefaultGuidValueSql);
 
         builder.Property(t => t.Label)
             .IsRequired()
@@ -40,7 +40,7 @@ internal class BlockConfiguration : IEntityTypeConfiguration<Block>
         builder.Property(t => t.FormId)
             .IsRequired()
             .HasColumnName(Columns.FormId)
-            .HasDefaultValueSql("uuid_generate_v4()");
+            .HasDefaultValueSql(Constants.Postgres.DefaultGuidValueSql);
 
         // Fields point back to their block through BlockId.
         builder.HasMany<Field>(t => t.Fields).WithOne(t => t.Block).HasForeignKey(t => t.BlockId);

@@ -43,7 +43,7 @@ internal class FieldConfiguration : IEntityTypeConfiguration<Field>
         builder.Property(t => t.Id)
             .IsRequired()
             .HasColumnName(Columns.Id)
-            .HasDefaultValueSql("uuid_generate_v4()");
+            .HasDefaultValueSql(Constants.Postgres.DefaultGuidValueSql);
 
         builder.Property(t => t.Key)
             .IsRequired()
@@ -82,7 +82,7 @@ internal class FieldConfiguration : IEntityTypeConfiguration<Field>
         builder.Property(t => t.BlockId)
             .IsRequired()
             .HasColumnName(Columns.BlockId)
-            .HasDefaultValueSql("uuid_generate_v4()");
+            .HasDefaultValueSql(Constants.Postgres.DefaultGuidValueSql);
 
         // InheritsValueOfId is nullable. When it is set, the field takes its value from another
         // field, and IsInheritedReadOnly is nullable as well.

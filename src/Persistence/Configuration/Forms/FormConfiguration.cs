@@ -24,7 +24,7 @@ internal class FormConfiguration : IEntityTypeConfiguration<Form>
             .Property<Guid>(t => t.Id)
             .IsRequired()
             .HasColumnName(Columns.Id)
-            .HasDefaultValueSql("uuid_generate_v4()");
+            .HasDefaultValueSql(Constants.Postgres.DefaultGuidValueSql);
         builder
             .Property(t => t.Scope)
             .IsRequired()
@@ -43,7 +43,7 @@ internal class FormConfiguration : IEntityTypeConfiguration<Form>
             .Property<Guid>(t => t.OperationId)
             .IsRequired()
             .HasColumnName(Columns.OperationId)
-            .HasDefaultValueSql("uuid_generate_v4()");
+            .HasDefaultValueSql(Constants.Postgres.DefaultGuidValueSql);
 
         // Each form belongs to one operation, which lists its forms in Operation.Forms.
         builder.HasOne(t => t.Operation)
